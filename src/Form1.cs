@@ -71,10 +71,13 @@ namespace Raw2Picture
         // The picture box lets go of the old bitmap before AllocateBitmap disposes it.
         pictureBox.Image = null;
         pictureBuffer.AllocateBitmap(width, height);
+        // Without a pre-filter both masks are 0, which leaves every value as it is.
+        uint setOneMask = hasPreFilter ? preFilter.SetOneBitMask : 0;
+        uint setZeroMask = hasPreFilter ? preFilter.SetZeroBitMask : 0;
         int pixelCount = width * height;
         int filledCount = Math.Min(pixelCount, bytes.Length / colorFormat.PerPixelByteCount);
         for (int p = 0; p < pixelCount; p++)
-          pictureBuffer.Integers[p] = (p < filledCount) ? pixel(bytes, p * colorFormat.PerPixelByteCount, hasPreFilter) : 0;
+          pictureBuffer.Integers[p] = (p < filledCount) ? pixel(bytes, p * colorFormat.PerPixelByteCount, setOneMask, setZeroMask) : 0;
       }
       catch (Exception e)
       {
@@ -86,17 +89,17 @@ namespace Raw2Picture
     }
 
     /// <summary>
-    /// The premultiplied ARGB value of the pixel whose bytes start at offset. The first byte is
-    /// the top 8 bits, as the parsers count bit 0 from the leftmost bit of the first byte.
+    /// The premultiplied ARGB value of the pixel whose bytes start at offset, after the
+    /// pre-filter's masks. The first byte is the top 8 bits, as the parsers count bit 0 from the
+    /// leftmost bit of the first byte.
     /// </summary>
-    private uint pixel(byte[] bytes, int offset, bool hasPreFilter)
+    private uint pixel(byte[] bytes, int offset, uint setOneMask, uint setZeroMask)
     {
       uint value = 0;
       for (int i = 0; i < colorFormat.PerPixelByteCount; i++)
         value |= (uint)bytes[offset + i] << (24 - 8 * i);
 
-      if (hasPreFilter)
-        value = (value | preFilter.SetOneBitMask) & ~preFilter.SetZeroBitMask;
+      value = (value | setOneMask) & ~setZeroMask;
 
       uint alpha = channel(colorFormat.Alpha, value, 255);
       return (alpha << 24)
