@@ -93,7 +93,7 @@ namespace Raw2Picture
       if (s.Length == 0)
         return "ColorFormatString: string length is zero";
 
-      theString = "" + s;
+      theString = s;
 
       // Tokens are a letter followed by one or two digits. The loop advances two chars, and a
       // two-digit count adds one more.
@@ -137,8 +137,7 @@ namespace Raw2Picture
           {
             if (Form1.isNumeric(s[i + 2].ToString()))
             {
-              string str = "" + s[i + 1].ToString() + s[i + 2].ToString();
-              number = Convert.ToInt32(str);
+              number = Convert.ToInt32(s.Substring(i + 1, 2));
               // Moves past the second digit so the next iteration reads the following letter.
               i++;
 
@@ -160,7 +159,7 @@ namespace Raw2Picture
             int bitPosition = bitCount + j;
             // Bit positions count down from 0x80000000. A channel starting at bit 5 with 6 bits
             // covers 0x04000000 down to 0x00200000.
-            bitMask |= (uint)(0x80000000 >> (bitPosition));
+            bitMask |= 0x80000000 >> bitPosition;
           }
           if (c == 'r' || c == 'R')
           {
@@ -240,15 +239,13 @@ namespace Raw2Picture
         perPixelByteCount = 4;
       else if (perPixelBitCount > 32)
       {
-        int temp = perPixelBitCount;
         reset();
-        return "ColorFormatString: BitCount too large, only 32 allowed. BitCount = " + temp;
+        return "ColorFormatString: BitCount too large, only 32 allowed. BitCount = " + bitCount;
       }
       else
       {
-        int temp = perPixelBitCount;
         reset();
-        return "ColorFormatString: BitCount not byte aligned. BitCount = " + temp;
+        return "ColorFormatString: BitCount not byte aligned. BitCount = " + bitCount;
       }
       
       // Callers compare against the exact string "ok". Any other return value is an error message.

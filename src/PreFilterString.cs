@@ -86,7 +86,7 @@ namespace Raw2Picture
       if (s.Length == 0)
         return "PreFilterString: string length is zero";
 
-      theString = "" + s;
+      theString = s;
 
       // Steps two chars per token, a letter and one digit. A second digit advances i once more
       // below.
@@ -132,8 +132,7 @@ namespace Raw2Picture
           {
             if(Form1.isNumeric(s[i + 2].ToString()))
             {
-              string str = "" + s[i+1].ToString() + s[i + 2].ToString();
-              number = Convert.ToInt32(str);
+              number = Convert.ToInt32(s.Substring(i + 1, 2));
               // Skips the second digit so the loop's +2 lands on the next letter.
               i++;
 
@@ -155,7 +154,7 @@ namespace Raw2Picture
             int bitPosition = bitCount + j;
             // Bit 0 is the most significant bit. For example, "s2" after 4 earlier bits gives
             // positions 4 and 5, which is mask 0x0C000000.
-            bitMask |= (0x80000000) >> (bitPosition);
+            bitMask |= 0x80000000 >> bitPosition;
           }
           if (c == 'x' || c == 'X')
             dontCares.Add(new FilterComponent("don't care", bitMask, bitCount, number));
@@ -193,15 +192,13 @@ namespace Raw2Picture
         perPixelByteCount = 4;
       else if (perPixelBitCount > 32)
       {
-        int temp = perPixelBitCount;
         reset();
-        return "PreFilterString: BitCount too large, only 32 allowed. BitCount = " + temp;
+        return "PreFilterString: BitCount too large, only 32 allowed. BitCount = " + bitCount;
       }
       else
       {
-        int temp = perPixelBitCount;
         reset();
-        return "PreFilterString: BitCount not byte aligned. BitCount = " + temp;
+        return "PreFilterString: BitCount not byte aligned. BitCount = " + bitCount;
       }
       
       // Callers test for the exact string "ok". Every other return value is an error message.
