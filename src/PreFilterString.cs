@@ -144,9 +144,9 @@ namespace Raw2Picture
                   reset();
                   return "PreFilterString: number too large, only 0..99 supported.";
                 }
-               }
-             }
-           }
+              }
+            }
+          }
 
           uint bitMask = 0;
           for (int j = 0; j < number; j++)
@@ -221,12 +221,12 @@ namespace Raw2Picture
       public int BitStartPos;
       public int BitCount;
 
-      public FilterComponent(string n, uint bm, int bst, int bc)
+      public FilterComponent(string name, uint bitMask, int bitStartPos, int bitCount)
       {
-        Name = n;
-        BitMask = bm;
-        BitStartPos = bst;
-        BitCount = bc;
+        Name = name;
+        BitMask = bitMask;
+        BitStartPos = bitStartPos;
+        BitCount = bitCount;
       }
 
       public override string ToString()
