@@ -12,7 +12,7 @@ namespace Raw2Picture
   public class PictureBuffer
   {
     /// <summary>
-    /// An array of pixels which will be drawn with SetPixels.
+    /// The pixels that Bitmap draws from, one premultiplied ARGB value each.
     /// </summary>
     private uint[] ints;
     GCHandle handle;
